@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class coding : MonoBehaviour {
 
 	public Text text; //storyline
-	private enum States{mainPage, duit_page1}; //States of stories
+	private enum States{mainPage, duit_page1, kerjaya_page1}; //States of stories
 	private States myState;
 
 	//buttons
@@ -31,6 +31,10 @@ public class coding : MonoBehaviour {
 			state_duitPage1 ();
 			break;
 
+		case States.kerjaya_page1:
+			state_kerjayaPage1 ();
+			break;
+
 		}
 	}
 
@@ -55,13 +59,25 @@ public class coding : MonoBehaviour {
 	}
 
 	void state_kerjayaPage1(){
+		//Update buttons, whose A and B lead nowhere yet
+		butttonA.onClick.RemoveAllListeners ();
+		buttonB.onClick.RemoveAllListeners ();
+		GameObject.Find ("ButtonA").GetComponentInChildren<Text> ().text = "A: Minat";
+		GameObject.Find ("ButtonB").GetComponentInChildren<Text> ().text = "B: Family bangga";
+		buttonC.gameObject.SetActive (true);
+		GameObject.Find ("ButtonC").GetComponentInChildren<Text> ().text = "Kembali";
 
+		myState = States.kerjaya_page1;
+		text.text = "So kau pilih kerjaya? Bagus la tu..Actually kau nak kerjaya sebab apa? ";
+		buttonC.onClick.AddListener (state_mainPage);
 	}
 
 	void state_duitPage1(){
 
 
 		//Update buttons
+		butttonA.onClick.RemoveAllListeners ();
+		buttonB.onClick.RemoveAllListeners ();
 		GameObject.Find ("ButtonA").GetComponentInChildren<Text> ().text = "A: Hidup Senang";
 		GameObject.Find ("ButtonB").GetComponentInChildren<Text> ().text = "B: Orang respect";
 		// C must be active before the lookup below, because GameObject.Find skips inactive

@@ -87,6 +87,8 @@ namespace UnityEngine.UI {
 
 		public void AddListener (Action call) => listeners += call;
 
+		public void RemoveAllListeners () => listeners = null;
+
 		public void Invoke () => listeners?.Invoke ();
 	}
 }
