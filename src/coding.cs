@@ -21,7 +21,10 @@ public class coding : MonoBehaviour {
 	void Update () {
 
 		// The handler for the current state runs every frame, so the passage text and button
-		// labels are rewritten each frame for as long as that state holds.
+		// labels are rewritten, and the listeners cleared and added again, each frame.
+		butttonA.onClick.RemoveAllListeners ();
+		buttonB.onClick.RemoveAllListeners ();
+		buttonC.onClick.RemoveAllListeners ();
 		switch(myState){
 		case States.mainPage:
 			state_mainPage ();
@@ -60,8 +63,6 @@ public class coding : MonoBehaviour {
 
 	void state_kerjayaPage1(){
 		//Update buttons, whose A and B lead nowhere yet
-		butttonA.onClick.RemoveAllListeners ();
-		buttonB.onClick.RemoveAllListeners ();
 		GameObject.Find ("ButtonA").GetComponentInChildren<Text> ().text = "A: Minat";
 		GameObject.Find ("ButtonB").GetComponentInChildren<Text> ().text = "B: Family bangga";
 		buttonC.gameObject.SetActive (true);
@@ -76,8 +77,6 @@ public class coding : MonoBehaviour {
 
 
 		//Update buttons
-		butttonA.onClick.RemoveAllListeners ();
-		buttonB.onClick.RemoveAllListeners ();
 		GameObject.Find ("ButtonA").GetComponentInChildren<Text> ().text = "A: Hidup Senang";
 		GameObject.Find ("ButtonB").GetComponentInChildren<Text> ().text = "B: Orang respect";
 		// C must be active before the lookup below, because GameObject.Find skips inactive

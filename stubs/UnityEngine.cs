@@ -83,7 +83,7 @@ namespace UnityEngine.UI {
 	}
 
 	public class ButtonClickedEvent {
-		Action listeners;
+		public Action listeners;
 
 		public void AddListener (Action call) => listeners += call;
 

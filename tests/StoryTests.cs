@@ -25,5 +25,6 @@ public class StoryTests {
 		}
 		Assert.StartsWith (passage, frame);
 		Assert.EndsWith (labels, frame);
+		Assert.InRange (GameObject.Find ("ButtonA").GetComponentInChildren<UnityEngine.UI.Button> ().onClick.listeners?.GetInvocationList ().Length ?? 0, 0, 1);
 	}
 }
